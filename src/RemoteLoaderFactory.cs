@@ -33,8 +33,7 @@ namespace RemoteLoader
 			// Any load or read failure yields null instead of an exception.
 			try
 			{
-				Assembly a = Assembly.LoadFile(assemblyFile);
-				return a.FullName;
+				return Assembly.LoadFile(assemblyFile).FullName;
 			}
 			catch { }
 			return null;
@@ -46,9 +45,7 @@ namespace RemoteLoader
 			// A load failure or type-load failure returns false.
 			try
 			{
-				Assembly a = Assembly.LoadFile(assemblyFile);
-				Type[] types = a.GetExportedTypes();
-				foreach (Type type in types)
+				foreach (Type type in Assembly.LoadFile(assemblyFile).GetExportedTypes())
 					if (type.IsSubclassOf(parent))
 						return true;
 			}
